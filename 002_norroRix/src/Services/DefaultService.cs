@@ -1,0 +1,14 @@
+using System;
+using System.Web.Services.Protocols;
+using _norroRix.Properties;
+
+namespace _norroRix.Services
+{
+    public class DefaultService : SoapHttpClientProtocol
+    {
+        public DefaultService()
+        {
+            this.Url = Settings.Default._norroRix_Services_DefaultService;
+        }
+    }
+}
