@@ -22,10 +22,10 @@ namespace _cyroVia
                         System.IO.File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.Startup) + @"\51poll调查助手.lnk");
                     }
 
-                    if (System.IO.Directory.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\51POLL\assistant"))
+                    if (System.IO.Directory.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\SOLVELOR\assistant"))
                     {
                         // The true flag deletes the folder together with all of its contents.
-                        System.IO.Directory.Delete(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\51POLL\assistant",true);
+                        System.IO.Directory.Delete(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\SOLVELOR\assistant",true);
                     }
                     
                 }
