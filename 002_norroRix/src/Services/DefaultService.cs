@@ -1,9 +1,11 @@
 using System;
+using System.Web.Services;
 using System.Web.Services.Protocols;
 using _norroRix.Properties;
 
 namespace _norroRix.Services
 {
+    [WebServiceBinding(Name = "DefaultServiceSoap")]
     public class DefaultService : SoapHttpClientProtocol
     {
         public DefaultService()
