@@ -18,15 +18,15 @@ namespace _norroRix
             this.storage = Config.GetInstance().Load();
 
             this.buttonClose.ImageOriginal = Resources.buttonClose;
-            this.buttonClose.Image = Resources.buttonClose;
+            this.buttonClose.Image = this.buttonClose.ImageOriginal;
             this.buttonClose.ImageMouseHover = Resources.buttonCloseMouseover;
-            this.buttonClose.Size = Resources.buttonClose.Size;
+            this.buttonClose.Size = this.buttonClose.ImageOriginal.Size;
             this.buttonClose.Location = new Point(this.ClientSize.Width - this.buttonClose.Width - 5, 5);
             this.buttonClose.Click += new EventHandler(buttonClose_Click);
             this.toolTip.SetToolTip(this.buttonClose, Resources.buttonCloseTooltip);
 
             this.panelLoader.BackgroundImage = Resources.Loader1;
-            this.panelLoader.Size = Resources.Loader1.Size;
+            this.panelLoader.Size = this.panelLoader.BackgroundImage.Size;
             this.panelLoader.Location = new Point((this.ClientSize.Width - this.panelLoader.Width) / 2,
                 (this.ClientSize.Height - this.panelLoader.Height) / 2);
 

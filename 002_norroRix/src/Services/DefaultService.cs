@@ -1,4 +1,3 @@
-using System;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 using _norroRix.Properties;
