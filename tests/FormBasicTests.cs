@@ -64,6 +64,8 @@ namespace Tests
                 Timer timerHide = (Timer)Member(form, "timerHide");
                 Assert.True(timerHide.Enabled);
                 Assert.Equal(500, timerHide.Interval);
+                // Closing, as the program does, stops the hide timer; Dispose alone leaves it ticking.
+                form.Close();
             }
         }
 
