@@ -26,6 +26,16 @@ namespace Tests
             Assert.True(storage.RememberPassword && storage.AutoSignin && storage.AutoStartup);
             Assert.Equal("user", storage.Username);
             Assert.Equal("secret", storage.Password);
+            Assert.DoesNotContain("secret", File.ReadAllText(ConfigFile()));
+        }
+
+        [Fact]
+        public void LoadReadsThePlainPasswordOfAnOlderFile()
+        {
+            Config config = Config.GetInstance();
+            File.WriteAllText(ConfigFile(), "<Storage><Username>user</Username><Password>secret</Password></Storage>");
+
+            Assert.Equal("secret", config.Load().Password);
         }
 
         [Fact]

@@ -5,6 +5,8 @@ using System.Reflection;
 using System.IO;
 using _norroRix.Services;
 using System.Xml.Serialization;
+using System.Security.Cryptography;
+using System.Text;
 using Microsoft.Win32;
 
 namespace _norroRix
@@ -17,6 +19,27 @@ namespace _norroRix
         public bool AutoStartup { get; set; }
         public string Username { get; set; }
         public string Password { get; set; }
+
+        // config.dat keeps the password encrypted for the current user, as ProtectedPassword; a
+        // plain Password element in an older file is still read, and the next Save encrypts it.
+        public bool ShouldSerializePassword()
+        {
+            return false;
+        }
+
+        public string ProtectedPassword
+        {
+            get
+            {
+                return this.Password == null ? null : Convert.ToBase64String(ProtectedData.Protect(
+                    Encoding.UTF8.GetBytes(this.Password), null, DataProtectionScope.CurrentUser));
+            }
+            set
+            {
+                this.Password = Encoding.UTF8.GetString(ProtectedData.Unprotect(
+                    Convert.FromBase64String(value), null, DataProtectionScope.CurrentUser));
+            }
+        }
 
         public void Dispose()
         {
