@@ -28,15 +28,15 @@ namespace _norroRix
             // do nothing
         }
 
-        private bool isanimated;
+        private Image animatedimage;
 
         protected override void OnPaint(PaintEventArgs pe)
         {
             if (this.BackgroundImage != null) {
                 
-                if (!isanimated && ImageAnimator.CanAnimate(this.BackgroundImage)) {
+                if (this.animatedimage == null && ImageAnimator.CanAnimate(this.BackgroundImage)) {
                     ImageAnimator.Animate(this.BackgroundImage, OnFrameChanged);
-                    isanimated = true;
+                    this.animatedimage = this.BackgroundImage;
                 }
                 ImageAnimator.UpdateFrames();
                 // Draw the image onto the panel
@@ -51,6 +51,23 @@ namespace _norroRix
         
         private void OnFrameChanged(object sender, EventArgs args) {
             this.Invalidate();
+        }
+
+        // A replaced background image stops animating, so the next one starts; disposing stops it too.
+        protected override void OnBackgroundImageChanged(EventArgs e)
+        {
+            ImageAnimator.StopAnimate(this.animatedimage, OnFrameChanged);
+            this.animatedimage = null;
+            base.OnBackgroundImageChanged(e);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                ImageAnimator.StopAnimate(this.animatedimage, OnFrameChanged);
+            }
+            base.Dispose(disposing);
         }
     }
 }
