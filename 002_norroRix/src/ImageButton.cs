@@ -66,7 +66,7 @@ namespace _norroRix
         {
             if (e.Button == MouseButtons.Left && ImageMouseDown != null)
             {
-                this.Image = ImageMouseHover;
+                this.Image = ImageMouseHover ?? ImageOriginal;
             }
         }
     }
