@@ -42,7 +42,10 @@ namespace _cyroVia
                     sts.WindowStyle=System.Diagnostics.ProcessWindowStyle.Hidden;
                     System.Diagnostics.Process.Start(sts);
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "产品卸载");
+                }
                
             }
         }
