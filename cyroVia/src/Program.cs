@@ -35,12 +35,12 @@ namespace _cyroVia
                 // shortcut or the data folder failed above.
                 try
                 {
-                    System.Diagnostics.ProcessStartInfo sts =new System.Diagnostics.ProcessStartInfo();
+                    System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo();
                     // A relative file name, so uninst.bat is looked up from the current working
                     // directory.
-                    sts.FileName = @"uninst.bat"; ;
-                    sts.WindowStyle=System.Diagnostics.ProcessWindowStyle.Hidden;
-                    System.Diagnostics.Process.Start(sts);
+                    startInfo.FileName = @"uninst.bat";
+                    startInfo.WindowStyle=System.Diagnostics.ProcessWindowStyle.Hidden;
+                    System.Diagnostics.Process.Start(startInfo);
                 }
                 catch (Exception ex)
                 {
